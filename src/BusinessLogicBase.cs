@@ -28,9 +28,8 @@ namespace BL
 			// Extra fields stored next to the exception in the published entry.
 			System.Collections.Specialized.NameValueCollection Data = new System.Collections.Specialized.NameValueCollection();
 			Data.Add("Login",strLogin);
-            // UtcNow is read twice, so a call near midnight or a second boundary can pair one date
-            // with a later time.
-            Data.Add("GMT", System.DateTime.UtcNow.ToLongDateString() + " " + System.DateTime.UtcNow.ToLongTimeString());
+            System.DateTime dtAhora = System.DateTime.UtcNow;
+            Data.Add("GMT", dtAhora.ToLongDateString() + " " + dtAhora.ToLongTimeString());
 			Quadrem.ExceptionManagement.ExceptionManager.Publish(ex,Data);
 			// Always throws after publishing, so no caller that uses Publish in a catch block ever
 			// returns normally from that block.

@@ -1,0 +1,35 @@
+-- Every table of the BL layer, plus the catalog rows that no BL call writes. Loaded by db/setup.sh.
+
+-- Security and common
+create table PERFIL (PerfilId uuid primary key default gen_random_uuid(), Nombre varchar(100) not null);
+create table USUARIO (UsuarioId serial primary key, Login varchar(50) not null unique, Password varchar(50) not null, Nombres varchar(150),
+    Email varchar(150), PerfilId uuid references PERFIL, Estado boolean not null default true);
+create table MENU (MenuId uuid primary key default gen_random_uuid(), Nombre varchar(100) not null, Url varchar(200), PadreId uuid references MENU, Orden int);
+create table PERFIL_MENU (PerfilId uuid references PERFIL on delete cascade, MenuId uuid references MENU, primary key (PerfilId, MenuId));
+create table TIPO_CAMBIO (Fecha date primary key, Compra numeric(10,4), Venta numeric(10,4));
+create table DEPARTAMENTO (DepartamentoId uuid primary key default gen_random_uuid(), Nombre varchar(100) not null);
+create table PROVINCIA (ProvinciaId uuid primary key default gen_random_uuid(), DepartamentoId uuid references DEPARTAMENTO, Nombre varchar(100) not null);
+create table DISTRITO (DistritoId uuid primary key default gen_random_uuid(), ProvinciaId uuid references PROVINCIA, Nombre varchar(100) not null);
+
+insert into MENU (Nombre, Orden) values ('Seguridad', 1), ('Solicitudes', 2), ('RDC', 3), ('Pruebas QA', 4), ('Fuentes y pases', 5), ('Mantenimiento', 6);
+insert into MENU (Nombre, Url, PadreId, Orden)
+select h.Nombre, h.Url, m.MenuId, h.Orden from MENU m join (values
+    ('Seguridad', 'Usuarios', 'Usuarios.aspx', 1), ('Seguridad', 'Perfiles', 'Perfiles.aspx', 2),
+    ('Solicitudes', 'Solicitudes', 'Solicitudes.aspx', 1), ('Solicitudes', 'Capacity', 'Capacity.aspx', 2), ('Solicitudes', 'Gantt', 'Gantt.aspx', 3),
+    ('RDC', 'Registro de RDC', 'RDC.aspx', 1), ('RDC', 'Reprogramaciones', 'Reprogramacion.aspx', 2),
+    ('Pruebas QA', 'Planes de prueba', 'PlanPrueba.aspx', 1), ('Pruebas QA', 'Observaciones', 'Observacion.aspx', 2), ('Pruebas QA', 'Certificados', 'Certificado.aspx', 3),
+    ('Fuentes y pases', 'Fuentes', 'Fuentes.aspx', 1), ('Fuentes y pases', 'Pases de emergencia', 'Emergencia.aspx', 2), ('Fuentes y pases', 'Reversiones', 'Reversa.aspx', 3),
+    ('Mantenimiento', 'Equipos', 'Equipos.aspx', 1), ('Mantenimiento', 'Solicitudes de mantenimiento', 'Mantenimiento.aspx', 2)
+) h(Padre, Nombre, Url, Orden) on h.Padre = m.Nombre;
+
+insert into DEPARTAMENTO (Nombre) select unnest(array['Amazonas', 'Áncash', 'Apurímac', 'Arequipa', 'Ayacucho', 'Cajamarca', 'Callao', 'Cusco',
+    'Huancavelica', 'Huánuco', 'Ica', 'Junín', 'La Libertad', 'Lambayeque', 'Lima', 'Loreto', 'Madre de Dios', 'Moquegua', 'Pasco', 'Piura',
+    'Puno', 'San Martín', 'Tacna', 'Tumbes', 'Ucayali']);
+insert into PROVINCIA (DepartamentoId, Nombre) select DepartamentoId, unnest(array['Lima', 'Barranca', 'Cajatambo', 'Canta', 'Cañete', 'Huaral',
+    'Huarochirí', 'Huaura', 'Oyón', 'Yauyos']) from DEPARTAMENTO where Nombre = 'Lima';
+insert into DISTRITO (ProvinciaId, Nombre) select ProvinciaId, unnest(array['Ancón', 'Ate', 'Barranco', 'Breña', 'Carabayllo', 'Chaclacayo',
+    'Chorrillos', 'Cieneguilla', 'Comas', 'El Agustino', 'Independencia', 'Jesús María', 'La Molina', 'La Victoria', 'Lima', 'Lince', 'Los Olivos',
+    'Lurigancho', 'Lurín', 'Magdalena del Mar', 'Miraflores', 'Pachacámac', 'Pucusana', 'Pueblo Libre', 'Puente Piedra', 'Punta Hermosa',
+    'Punta Negra', 'Rímac', 'San Bartolo', 'San Borja', 'San Isidro', 'San Juan de Lurigancho', 'San Juan de Miraflores', 'San Luis',
+    'San Martín de Porres', 'San Miguel', 'Santa Anita', 'Santa María del Mar', 'Santa Rosa', 'Santiago de Surco', 'Surquillo',
+    'Villa El Salvador', 'Villa María del Triunfo']) from PROVINCIA where Nombre = 'Lima';
