@@ -33,3 +33,11 @@ insert into DISTRITO (ProvinciaId, Nombre) select ProvinciaId, unnest(array['Anc
     'Punta Negra', 'Rímac', 'San Bartolo', 'San Borja', 'San Isidro', 'San Juan de Lurigancho', 'San Juan de Miraflores', 'San Luis',
     'San Martín de Porres', 'San Miguel', 'Santa Anita', 'Santa María del Mar', 'Santa Rosa', 'Santiago de Surco', 'Surquillo',
     'Villa El Salvador', 'Villa María del Triunfo']) from PROVINCIA where Nombre = 'Lima';
+
+-- Requests and planning
+create table SOLICITUD (Cod_Sol serial primary key, Nom_Sol varchar(200), Des_Sol text, Fec_Sol timestamp, Cod_Usu int, Cod_JP int, Cod_JQA int,
+    Cod_Desa int, Est_Sol int, Motivo text, Espec_Tecnicas text, Tie_Desa numeric(10,2), Usu_Aud int, Fec_Aud timestamp);
+create table CAPACITY (Cod_Capacity serial primary key, Cod_Sol int references SOLICITUD, Cod_Usu int, Horas numeric(10,2), Fec_Ini timestamp,
+    Fec_Fin timestamp, Usu_Aud int, Fec_Aud timestamp);
+create table GANTT (Cod_Gant serial primary key, Cod_Sol int references SOLICITUD, Actividad varchar(200), Fec_Ini timestamp, Fec_Fin timestamp,
+    Cod_Usu int, Usu_Aud int, Fec_Aud timestamp);

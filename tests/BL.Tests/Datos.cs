@@ -25,5 +25,12 @@ namespace BL.Tests
             UsuarioBO.InsertarUsuario(oUsuario);
             return oUsuario;
         }
+
+        public static BESolicitud Solicitud(int intCodUsu, int intEstado = 1)
+        {
+            var oBE = new BESolicitud { Nom_Sol = Unico("Solicitud "), Fec_Sol = DateTime.Today, Cod_Usu = intCodUsu, Est_Sol = intEstado };
+            BLSolicitud.Nuevo(oBE);
+            return oBE;
+        }
     }
 }
