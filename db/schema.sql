@@ -41,3 +41,18 @@ create table CAPACITY (Cod_Capacity serial primary key, Cod_Sol int references S
     Fec_Fin timestamp, Usu_Aud int, Fec_Aud timestamp);
 create table GANTT (Cod_Gant serial primary key, Cod_Sol int references SOLICITUD, Actividad varchar(200), Fec_Ini timestamp, Fec_Fin timestamp,
     Cod_Usu int, Usu_Aud int, Fec_Aud timestamp);
+
+-- Change requests. Est_Rdc: 1 tentative, 2 approved, 3 in development, 4 in QA testing, 5 in user testing, 6 in production, 7 cancelled.
+create table RDC (Cod_Rdc serial primary key, Cod_Sol int references SOLICITUD, Tit_Rdc varchar(200), Des_Rdc text, Fec_Rdc timestamp,
+    Est_Rdc int not null default 1, Motivo text, Cod_AQA int, Cod_CCNN int, Cod_JP int, Cod_JQA int, Cod_Usu int, Cod_Desa int, Fec_Ini timestamp,
+    Fec_Fin timestamp, Eva_Tecnica text, Eva_Funcional text, Cambios_QA text, Resultados_QA text, Cambios_Prod text, Resultados_Prod text,
+    Fec_PaseProduccion timestamp, Considerar text, Accion_Tomar text, Fec_EnvioQA timestamp, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_RDC (Cod_Rdc int references RDC, Nro_Det int, Des_Det text, Fec_Ini timestamp, Fec_Fin timestamp, primary key (Cod_Rdc, Nro_Det));
+create table ACCION_RDC (Cod_Rdc int references RDC, PerfilId uuid references PERFIL, Cambios text, Resultados text, Est_Resultados int,
+    Ruta_Observaciones varchar(300), primary key (Cod_Rdc, PerfilId));
+create table CONTENIDO_RDC (Cod_Cont serial primary key, Cod_Rdc int references RDC, Des_Cont text, Usu_Aud int, Fec_Aud timestamp);
+create table MOTIVO_REPROGRAMACION (Cod_Mot serial primary key, Des_Mot varchar(200) not null);
+create table REPROGRAMACION_RDC (Cod_Rep serial primary key, Cod_Rdc int references RDC, Cod_Mot int references MOTIVO_REPROGRAMACION,
+    Fec_Ini_Ant timestamp, Fec_Fin_Ant timestamp, Fec_Ini_Nue timestamp, Fec_Fin_Nue timestamp, Fec_Rep timestamp, Usu_Aud int, Fec_Aud timestamp);
+
+insert into MOTIVO_REPROGRAMACION (Des_Mot) values ('Cambio de alcance'), ('Falta de recursos'), ('Demora del usuario'), ('Incidencia en producción');

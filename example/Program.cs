@@ -16,3 +16,18 @@ Console.WriteLine("Signed in: " + oSesion.Nombres + " (" + oSesion.PerfilNombre 
 DataRow drMenu = PerfilBO.ObtenerMenuDisponibleXPerfilId(oSesion.PerfilId).Select("PadreId is null")[0];
 PerfilBO.InsertarPerfilUsuario(oSesion.PerfilId, (Guid)drMenu["MenuId"]);
 foreach (DataRow dr in PerfilBO.ObtenerMenuPrincipal(oSesion.PerfilId).Rows) Console.WriteLine("Main menu: " + dr["Nombre"]);
+
+// The signed-in user registers a request and a change request with two detail lines, and sends it to QA.
+var oSolicitud = new BESolicitud { Nom_Sol = "Reporte de ventas", Fec_Sol = DateTime.Now, Cod_Usu = oSesion.UsuarioId, Est_Sol = 1 };
+BLSolicitud.Nuevo(oSolicitud);
+var dtDetalle = new DataTable();
+dtDetalle.Columns.Add("Des_Det");
+dtDetalle.Columns.Add("Fec_Ini", typeof(DateTime));
+dtDetalle.Columns.Add("Fec_Fin", typeof(DateTime));
+dtDetalle.Rows.Add("Análisis", DateTime.Today, DateTime.Today.AddDays(2));
+dtDetalle.Rows.Add("Construcción", DateTime.Today.AddDays(3), DateTime.Today.AddDays(8));
+var oRdc = new BERDC { Cod_Sol = oSolicitud.Cod_Sol, Tit_Rdc = "Nuevo reporte de ventas", Fec_Rdc = DateTime.Now, Cod_Usu = oSesion.UsuarioId, Fec_Ini = DateTime.Today, Fec_Fin = DateTime.Today.AddDays(8) };
+BLRDC.IngresoRDC(oRdc, dtDetalle);
+BLRDC.ActualizarFechaEnvioQA(oRdc.Cod_Rdc);
+foreach (DataRow dr in BLRDC.ObtenerTodosLogueados(oSesion.UsuarioId, 0).Rows)
+    Console.WriteLine("RDC " + dr["Cod_Rdc"] + ": " + dr["Tit_Rdc"] + ", state " + dr["Est_Rdc"] + ", sent to QA " + dr["Fec_EnvioQA"]);

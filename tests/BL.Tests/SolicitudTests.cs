@@ -8,7 +8,6 @@ namespace BL.Tests
 {
     public class SolicitudTests
     {
-        static readonly DateTime Dia = new DateTime(2030, 3, 2);
 
         [Fact]
         public void RegistrarYPresentar()
@@ -29,15 +28,15 @@ namespace BL.Tests
             int intUsu = Datos.Usuario().UsuarioId;
             var oPrimera = Datos.Solicitud(intUsu, 1);
             Datos.Solicitud(intUsu, 2);
-            BLCapacity.Nuevo(new BECapacity { Cod_Sol = oPrimera.Cod_Sol, Horas = 6, Fec_Ini = Dia, Fec_Fin = Dia });
-            BLCapacity.Nuevo(new BECapacity { Cod_Sol = oPrimera.Cod_Sol, Horas = 4.5m, Fec_Ini = Dia, Fec_Fin = Dia });
-            BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Dia, Fec_Fin = Dia.AddDays(3) });
-            BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Dia.AddDays(-1), Fec_Fin = Dia });
+            BLCapacity.Nuevo(new BECapacity { Cod_Sol = oPrimera.Cod_Sol, Horas = 6, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia });
+            BLCapacity.Nuevo(new BECapacity { Cod_Sol = oPrimera.Cod_Sol, Horas = 4.5m, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia });
+            BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia.AddDays(3) });
+            BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Datos.Dia.AddDays(-1), Fec_Fin = Datos.Dia });
             Assert.Equal(2, BLSolicitud.ObtenerTodos(intUsu, 0).Rows.Count);
             Assert.Equal(oPrimera.Cod_Sol, BLSolicitud.ObtenerTodos(intUsu, 1).Rows.Cast<DataRow>().Single()["Cod_Sol"]);
             Assert.Equal(new object[] { 10.5m, 0m }, BLSolicitud.ObtenerTodosconCapacity(intUsu, 0).Rows.Cast<DataRow>().Select(r => r["Horas"]));
             var drGantt = BLSolicitud.ObtenerTodosConGantt(intUsu, 1).Rows.Cast<DataRow>().Single();
-            Assert.Equal((Dia.AddDays(-1), Dia.AddDays(3)), (drGantt["Fec_Ini"], drGantt["Fec_Fin"]));
+            Assert.Equal((Datos.Dia.AddDays(-1), Datos.Dia.AddDays(3)), (drGantt["Fec_Ini"], drGantt["Fec_Fin"]));
         }
 
         [Fact]
@@ -62,9 +61,9 @@ namespace BL.Tests
         public void Capacity()
         {
             int intRecurso = Datos.Usuario().UsuarioId, intSol = Datos.Solicitud(intRecurso).Cod_Sol;
-            var oBE = new BECapacity { Cod_Sol = intSol, Cod_Usu = intRecurso, Horas = 8, Fec_Ini = Dia, Fec_Fin = Dia };
+            var oBE = new BECapacity { Cod_Sol = intSol, Cod_Usu = intRecurso, Horas = 8, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia };
             BLCapacity.Nuevo(oBE);
-            BLCapacity.Nuevo(new BECapacity { Cod_Sol = intSol, Cod_Usu = 0, Horas = 2, Fec_Ini = Dia, Fec_Fin = Dia });
+            BLCapacity.Nuevo(new BECapacity { Cod_Sol = intSol, Cod_Usu = 0, Horas = 2, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia });
             BLCapacity.Auditoria(oBE.Cod_Capacity, intRecurso);
             Assert.Equal(oBE.Cod_Capacity, BLCapacity.ObtenerTodos(intRecurso).Rows.Cast<DataRow>().Single()["Cod_Capacity"]);
             Assert.Equal((8m, intRecurso), (BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Horas"], BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Usu_Aud"]));
@@ -75,9 +74,9 @@ namespace BL.Tests
         public void Gantt()
         {
             int intUsu = Datos.Usuario().UsuarioId, intSol = Datos.Solicitud(intUsu).Cod_Sol;
-            var oPruebas = new BEGantt { Cod_Sol = intSol, Actividad = "Pruebas", Fec_Ini = Dia.AddDays(5), Fec_Fin = Dia.AddDays(9), Cod_Usu = intUsu };
+            var oPruebas = new BEGantt { Cod_Sol = intSol, Actividad = "Pruebas", Fec_Ini = Datos.Dia.AddDays(5), Fec_Fin = Datos.Dia.AddDays(9), Cod_Usu = intUsu };
             BLGantt.Nuevo(oPruebas);
-            BLGantt.Nuevo(new BEGantt { Cod_Sol = intSol, Actividad = "Análisis", Fec_Ini = Dia, Fec_Fin = Dia.AddDays(4), Cod_Usu = intUsu });
+            BLGantt.Nuevo(new BEGantt { Cod_Sol = intSol, Actividad = "Análisis", Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia.AddDays(4), Cod_Usu = intUsu });
             BLGantt.Auditoria(oPruebas.Cod_Gant, intUsu);
             Assert.Equal(new object[] { "Análisis", "Pruebas" }, BLGantt.ObtenerTodos(intSol).Rows.Cast<DataRow>().Select(r => r["Actividad"]));
             var dr = BLGantt.ObtenerUno(oPruebas.Cod_Gant).Rows[0];
