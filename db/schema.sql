@@ -56,3 +56,20 @@ create table REPROGRAMACION_RDC (Cod_Rep serial primary key, Cod_Rdc int referen
     Fec_Ini_Ant timestamp, Fec_Fin_Ant timestamp, Fec_Ini_Nue timestamp, Fec_Fin_Nue timestamp, Fec_Rep timestamp, Usu_Aud int, Fec_Aud timestamp);
 
 insert into MOTIVO_REPROGRAMACION (Des_Mot) values ('Cambio de alcance'), ('Falta de recursos'), ('Demora del usuario'), ('Incidencia en producción');
+
+-- QA testing
+create table PLAN_PRUEBA (Cod_Plan serial primary key, Cod_Rdc int references RDC, Des_Plan text, Fec_Plan timestamp, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_PLAN_PRUEBA (Cod_Plan int references PLAN_PRUEBA, Fase int, Actividad varchar(200), Fec_Ini timestamp, Fec_Fin timestamp, Cod_Usu int);
+create table CHECKLIST_PRUEBA (Nro_Check serial primary key, Cod_Rdc int references RDC, Fec_Check timestamp, Observacion text, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_CHECKLIST_PRUEBA (Nro_Check int references CHECKLIST_PRUEBA, Item int, Descripcion text, Cumple boolean, primary key (Nro_Check, Item));
+create table MAESTRO_OBSERVACION (Nro_Obs serial primary key, Cod_Rdc int references RDC, Des_Obs text, Fec_Obs timestamp, Usu_Aud int, Fec_Aud timestamp);
+create table MAESTRO_CASO_PRUEBA (Nro_Caso serial primary key, Nro_Obs int references MAESTRO_OBSERVACION, Des_Caso text, Resultado_Esperado text,
+    Usu_Aud int, Fec_Aud timestamp);
+create table INFORME_OBSERVACION (Cod_InfObs serial primary key, Cod_Rdc int references RDC, Modulo int, Motivo varchar(200), Des_InfObs text,
+    Fec_InfObs timestamp, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_OBSERVACION (Nro_Caso serial primary key, Cod_InfObs int references INFORME_OBSERVACION, Des_Obs text, Cod_Desa int, Replica text,
+    Fec_Det timestamp);
+create table CERTIFICADO_TRANSAC (Cod_Certi serial primary key, Cod_Rdc int references RDC, Resultado varchar(100), Observacion text, Fec_Certi timestamp,
+    Usu_Aud int, Fec_Aud timestamp);
+create table TAREA_QA_EFECTIVA (Cod_Tarea serial primary key, Cod_Usu int, Cod_Rdc int references RDC, Fecha timestamp, Horas numeric(10,2),
+    Des_Tarea text, Usu_Aud int, Fec_Aud timestamp);

@@ -35,7 +35,7 @@ namespace DA
 
         public static DataTable ObtenerDetalleRDC(int Cod_Rdc) => Tabla("select * from DETALLE_RDC where Cod_Rdc = $1 order by Nro_Det", Cod_Rdc);
 
-        public static DataTable RDCMails(int Cod_Rdc) => Tabla("select distinct Email from (" + UsuarioDA.RolesRDC + ") r", Cod_Rdc);
+        public static DataTable RDCMails(int Cod_Rdc) => Tabla("select distinct Email from (" + UsuarioDA.RolesRDC + ") r order by Email", Cod_Rdc);
 
         public static DataSet ReporteHistorialRDCxAnalistaQA(DateTime Fecha_ini, DateTime Fecha_fin, int Cod_AQA) =>
             Conjunto(Tabla("select * from RDC where Cod_AQA = $3 and Fec_EnvioQA::date between $1::date and $2::date order by Fec_EnvioQA", Fecha_ini, Fecha_fin, Cod_AQA));

@@ -12,7 +12,7 @@ namespace DA
         /// <summary>
         /// The users holding a role in an RDC, one row a role (Rol, UsuarioId, Nombres, Email).
         /// </summary>
-        internal const string RolesRDC = "select r.Rol, u.UsuarioId, u.Nombres, u.Email from RDC d cross join lateral (values ('AQA', d.Cod_AQA), ('CCNN', d.Cod_CCNN), ('JP', d.Cod_JP), ('JQA', d.Cod_JQA), ('USU', d.Cod_Usu), ('DESA', d.Cod_Desa)) r(Rol, Cod) join USUARIO u on u.UsuarioId = r.Cod where d.Cod_Rdc = $1";
+        internal const string RolesRDC = "select r.Rol, u.UsuarioId, u.Nombres, u.Email from RDC d cross join lateral (values ('AQA', d.Cod_AQA), ('CCNN', d.Cod_CCNN), ('JP', d.Cod_JP), ('JQA', d.Cod_JQA), ('USU', d.Cod_Usu), ('DESA', d.Cod_Desa)) r(Rol, Cod) join USUARIO u on u.UsuarioId = r.Cod where d.Cod_Rdc = $1 order by r.Rol";
 
         public static void InsertarUsuario(Usuario oUsuario) =>
             oUsuario.UsuarioId = Entero("insert into USUARIO (Login, Password, Nombres, Email, PerfilId, Estado) values ($1, $2, $3, $4, $5, $6) returning UsuarioId",

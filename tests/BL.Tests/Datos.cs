@@ -14,7 +14,10 @@ namespace BL.Tests
     {
         public static readonly DateTime Dia = new DateTime(2030, 3, 4);
 
-        public static object[] Columna(DataTable dt, string strColumna) => dt.Rows.Cast<DataRow>().Select(dr => dr[strColumna]).ToArray();
+        /// <summary>
+        /// The column's values in row order, joined by commas.
+        /// </summary>
+        public static string Columna(DataTable dt, string strColumna) => string.Join(",", dt.Rows.Cast<DataRow>().Select(dr => dr[strColumna]));
 
         public static string Unico(string strPrefijo) => strPrefijo + Guid.NewGuid().ToString("N")[..8];
 

@@ -19,8 +19,8 @@ namespace BL.Tests
             var dr = BLRDC.ObtenerUno(oBE.Cod_Rdc).Rows[0];
             Assert.Equal((oBE.Tit_Rdc, 1, intUsu), (dr["Tit_Rdc"], dr["Est_Rdc"], dr["Usu_Aud"]));
             var dtDetalle = BLRDC.ObtenerDetalleRDC(oBE.Cod_Rdc);
-            Assert.Equal(new object[] { 1, 2 }, Datos.Columna(dtDetalle, "Nro_Det"));
-            Assert.Equal(new object[] { "Análisis", "Construcción" }, Datos.Columna(dtDetalle, "Des_Det"));
+            Assert.Equal("1,2", Datos.Columna(dtDetalle, "Nro_Det"));
+            Assert.Equal("Análisis,Construcción", Datos.Columna(dtDetalle, "Des_Det"));
             var dtMala = new DataTable();
             dtMala.Columns.Add("Des_Det"); dtMala.Columns.Add("Fec_Ini"); dtMala.Columns.Add("Fec_Fin");
             dtMala.Rows.Add("Línea", "no es fecha", null);
@@ -38,19 +38,19 @@ namespace BL.Tests
             BLRDC.ActualizarDatosRDC(oB.Cod_Rdc, intUsu, 0, 0, intUsu, 0, 0);
             BLRDC.ActualizarEstadoRDC(oB.Cod_Rdc, 4);
             BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = oB.Cod_Rdc, Des_Cont = "Cambio" });
-            Assert.Equal(new object[] { oA.Cod_Rdc, oB.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerTodosLogueados(intUsu, 0), "Cod_Rdc"));
+            Assert.Equal($"{oA.Cod_Rdc},{oB.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerTodosLogueados(intUsu, 0), "Cod_Rdc"));
             Assert.Single(BLRDC.ObtenerTodosLogueados(intUsu, oB.Cod_Rdc).Rows);
-            Assert.Equal(new object[] { oB.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerRDCPorEstado(intUsu, 0, 4), "Cod_Rdc"));
+            Assert.Equal($"{oB.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerRDCPorEstado(intUsu, 0, 4), "Cod_Rdc"));
             Assert.Single(BLRDC.ObtenerTodosRDCTentativas(oA.Cod_Rdc).Rows);
             Assert.Empty(BLRDC.ObtenerTodosRDCTentativas(oB.Cod_Rdc).Rows);
-            Assert.Equal(new object[] { oA.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerTodosRDC(oA.Cod_Sol, 0), "Cod_Rdc"));
+            Assert.Equal($"{oA.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerTodosRDC(oA.Cod_Sol, 0), "Cod_Rdc"));
             Assert.Empty(BLRDC.ObtenerTodosRDCQA(intUsu).Rows);
             BLRDC.ActualizarFechaEnvioQA(oB.Cod_Rdc);
-            Assert.Equal(new object[] { oB.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerTodosRDCQA(intUsu), "Cod_Rdc"));
-            Assert.Equal(new object[] { oB.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerTodosPruebaQA(intUsu), "Cod_Rdc"));
-            Assert.Equal(new object[] { "Cambio" }, Datos.Columna(BLRDC.ObtenerTodosContenidoRDCQA(intUsu), "Des_Cont"));
+            Assert.Equal($"{oB.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerTodosRDCQA(intUsu), "Cod_Rdc"));
+            Assert.Equal($"{oB.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerTodosPruebaQA(intUsu), "Cod_Rdc"));
+            Assert.Equal("Cambio", Datos.Columna(BLRDC.ObtenerTodosContenidoRDCQA(intUsu), "Des_Cont"));
             BLRDC.ActualizarEstadoRDC(oA.Cod_Rdc, 5);
-            Assert.Equal(new object[] { oA.Cod_Rdc }, Datos.Columna(BLRDC.ObtenerTodosPruebaUsuario(intUsu), "Cod_Rdc"));
+            Assert.Equal($"{oA.Cod_Rdc}", Datos.Columna(BLRDC.ObtenerTodosPruebaUsuario(intUsu), "Cod_Rdc"));
         }
 
         [Fact]
@@ -106,8 +106,8 @@ namespace BL.Tests
             BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = oBE.Cod_Rdc, Des_Cont = "Contenido" });
             var ds = BLRDC.RDCReporte(oBE.Cod_Rdc);
             Assert.Equal((3, oAQA.Nombres, oUsu.Nombres, 2, 1), (ds.Tables.Count, ds.Tables[0].Rows[0]["Nom_AQA"], ds.Tables[0].Rows[0]["Nom_JP"], ds.Tables[1].Rows.Count, ds.Tables[2].Rows.Count));
-            Assert.Equal(new[] { oAQA.Email, oUsu.Email }.OrderBy(o => o), Datos.Columna(BLRDC.RDCMails(oBE.Cod_Rdc), "Email").Cast<string>().OrderBy(o => o));
-            Assert.Equal(new object[] { "AQA", "JP", "USU" }, Datos.Columna(UsuarioBO.ObtenerUsuariosRDC(oBE.Cod_Rdc), "Rol").OrderBy(o => o).ToArray());
+            Assert.Equal(string.Join(",", new[] { oAQA.Email, oUsu.Email }.Order()), Datos.Columna(BLRDC.RDCMails(oBE.Cod_Rdc), "Email"));
+            Assert.Equal("AQA,JP,USU", Datos.Columna(UsuarioBO.ObtenerUsuariosRDC(oBE.Cod_Rdc), "Rol"));
             BLRDC.ActualizarFechaEnvioQA(oBE.Cod_Rdc);
             Assert.Single(BLRDC.ReporteHistorialRDCxAnalistaQA(DateTime.Today, DateTime.Today, oAQA.UsuarioId).Tables[0].Rows);
             Assert.Empty(BLRDC.ReporteHistorialRDCxAnalistaQA(DateTime.Today.AddDays(1), DateTime.Today.AddDays(9), oAQA.UsuarioId).Tables[0].Rows);
@@ -136,8 +136,8 @@ namespace BL.Tests
             BLContenidoRDC.Nuevo(oBE);
             BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = intRdc, Des_Cont = "Programa B" });
             BLContenidoRDC.Auditoria(oBE.Cod_Cont, intUsu);
-            Assert.Equal(new object[] { "Programa A", "Programa B" }, Datos.Columna(BLContenidoRDC.ObtenerContenidoRDCPorCodRDC(intRdc), "Des_Cont"));
-            Assert.Equal(new object[] { intUsu, DBNull.Value }, Datos.Columna(BLRDC.ObtenerContenidoRDCPorCodRDC(intRdc), "Usu_Aud"));
+            Assert.Equal("Programa A,Programa B", Datos.Columna(BLContenidoRDC.ObtenerContenidoRDCPorCodRDC(intRdc), "Des_Cont"));
+            Assert.Equal($"{intUsu},", Datos.Columna(BLRDC.ObtenerContenidoRDCPorCodRDC(intRdc), "Usu_Aud"));
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace BL.Tests
             var drHijo = dtDisponible.Select("PadreId = '" + drPadre["MenuId"] + "'")[0];
             PerfilBO.InsertarPerfilUsuario(oPerfil.PerfilId, (Guid)drPadre["MenuId"]);
             PerfilBO.InsertarPerfilUsuario(oPerfil.PerfilId, (Guid)drHijo["MenuId"]);
-            Assert.Equal(new[] { drPadre["Nombre"], drHijo["Nombre"] }, PerfilBO.ObtenerMenuXPerfilId(oPerfil.PerfilId).Tables[0].Rows.Cast<DataRow>().Select(r => r["Nombre"]));
-            Assert.Equal(drPadre["Nombre"], PerfilBO.ObtenerMenuPrincipal(oPerfil.PerfilId).Rows.Cast<DataRow>().Single()["Nombre"]);
+            Assert.Equal(drPadre["Nombre"] + "," + drHijo["Nombre"], Datos.Columna(PerfilBO.ObtenerMenuXPerfilId(oPerfil.PerfilId).Tables[0], "Nombre"));
+            Assert.Equal(drPadre["Nombre"], Datos.Columna(PerfilBO.ObtenerMenuPrincipal(oPerfil.PerfilId), "Nombre"));
             Assert.Equal(dtDisponible.Rows.Count - 2, PerfilBO.ObtenerMenuDisponibleXPerfilId(oPerfil.PerfilId).Rows.Count);
             PerfilBO.EliminarPerfilUsuario(oPerfil.PerfilId, (Guid)drHijo["MenuId"]);
             Assert.Single(PerfilBO.ObtenerMenuXPerfilId(oPerfil.PerfilId).Tables[0].Rows);
@@ -73,7 +73,7 @@ namespace BL.Tests
         {
             DataAccessBase.Ejecutar("insert into TIPO_CAMBIO values ('2031-05-02', 3.70, 3.75), ('2031-05-20', 3.71, 3.76), ('2031-06-01', 3.72, 3.77) on conflict do nothing");
             var dtCambios = CommonBO.ObtenerTodosTipoCambios("2031-05");
-            Assert.Equal(new[] { new DateOnly(2031, 5, 20), new DateOnly(2031, 5, 2) }, dtCambios.Rows.Cast<DataRow>().Select(r => (DateOnly)r["Fecha"]));
+            Assert.Equal(new DateOnly(2031, 5, 20) + "," + new DateOnly(2031, 5, 2), Datos.Columna(dtCambios, "Fecha"));
             var drLima = CommonBO.ObtenerDepartamentos().Select("Nombre = 'Lima'").Single();
             Assert.Equal(25, CommonBO.ObtenerDepartamentos().Rows.Count);
             var drProvincia = CommonBO.ObtenerProvincias((Guid)drLima["DepartamentoId"]).Select("Nombre = 'Lima'").Single();

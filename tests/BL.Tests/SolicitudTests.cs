@@ -33,8 +33,8 @@ namespace BL.Tests
             BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia.AddDays(3) });
             BLGantt.Nuevo(new BEGantt { Cod_Sol = oPrimera.Cod_Sol, Fec_Ini = Datos.Dia.AddDays(-1), Fec_Fin = Datos.Dia });
             Assert.Equal(2, BLSolicitud.ObtenerTodos(intUsu, 0).Rows.Count);
-            Assert.Equal(oPrimera.Cod_Sol, BLSolicitud.ObtenerTodos(intUsu, 1).Rows.Cast<DataRow>().Single()["Cod_Sol"]);
-            Assert.Equal(new object[] { 10.5m, 0m }, BLSolicitud.ObtenerTodosconCapacity(intUsu, 0).Rows.Cast<DataRow>().Select(r => r["Horas"]));
+            Assert.Equal(oPrimera.Cod_Sol.ToString(), Datos.Columna(BLSolicitud.ObtenerTodos(intUsu, 1), "Cod_Sol"));
+            Assert.Equal("10.50,0", Datos.Columna(BLSolicitud.ObtenerTodosconCapacity(intUsu, 0), "Horas"));
             var drGantt = BLSolicitud.ObtenerTodosConGantt(intUsu, 1).Rows.Cast<DataRow>().Single();
             Assert.Equal((Datos.Dia.AddDays(-1), Datos.Dia.AddDays(3)), (drGantt["Fec_Ini"], drGantt["Fec_Fin"]));
         }
@@ -65,7 +65,7 @@ namespace BL.Tests
             BLCapacity.Nuevo(oBE);
             BLCapacity.Nuevo(new BECapacity { Cod_Sol = intSol, Cod_Usu = 0, Horas = 2, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia });
             BLCapacity.Auditoria(oBE.Cod_Capacity, intRecurso);
-            Assert.Equal(oBE.Cod_Capacity, BLCapacity.ObtenerTodos(intRecurso).Rows.Cast<DataRow>().Single()["Cod_Capacity"]);
+            Assert.Equal(oBE.Cod_Capacity.ToString(), Datos.Columna(BLCapacity.ObtenerTodos(intRecurso), "Cod_Capacity"));
             Assert.Equal((8m, intRecurso), (BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Horas"], BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Usu_Aud"]));
             Assert.Equal(2, BLCapacity.ObtenerCapacityXSolicitudID(intSol).Rows.Count);
         }
@@ -78,7 +78,7 @@ namespace BL.Tests
             BLGantt.Nuevo(oPruebas);
             BLGantt.Nuevo(new BEGantt { Cod_Sol = intSol, Actividad = "Análisis", Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia.AddDays(4), Cod_Usu = intUsu });
             BLGantt.Auditoria(oPruebas.Cod_Gant, intUsu);
-            Assert.Equal(new object[] { "Análisis", "Pruebas" }, BLGantt.ObtenerTodos(intSol).Rows.Cast<DataRow>().Select(r => r["Actividad"]));
+            Assert.Equal("Análisis,Pruebas", Datos.Columna(BLGantt.ObtenerTodos(intSol), "Actividad"));
             var dr = BLGantt.ObtenerUno(oPruebas.Cod_Gant).Rows[0];
             Assert.Equal(("Pruebas", intUsu), (dr["Actividad"], dr["Usu_Aud"]));
         }
