@@ -73,3 +73,19 @@ create table CERTIFICADO_TRANSAC (Cod_Certi serial primary key, Cod_Rdc int refe
     Usu_Aud int, Fec_Aud timestamp);
 create table TAREA_QA_EFECTIVA (Cod_Tarea serial primary key, Cod_Usu int, Cod_Rdc int references RDC, Fecha timestamp, Horas numeric(10,2),
     Des_Tarea text, Usu_Aud int, Fec_Aud timestamp);
+
+-- Sources and passes. SOLICITUD_FUENTE.Cod_Sol is the RDC that the source request serves.
+create table FUENTE (Cod_Fue serial primary key, Nom_Fue varchar(200) not null, Rut_Fue varchar(300), Des_Fue text, Est_Fue int);
+create table SOLICITUD_FUENTE (Cod_SolFue serial primary key, Cod_Sol int references RDC, Rut_SolFue varchar(300), Est_SolFue int, Fec_SolFue timestamp,
+    Cod_Usu int, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_SOLICITUD_FUENTE (Cod_SolFue int references SOLICITUD_FUENTE on delete cascade, Cod_Fue int references FUENTE, Est_FueSol int,
+    Obs_Fue text, primary key (Cod_SolFue, Cod_Fue));
+create table HISTORIAL_FUENTE (Cod_His serial primary key, Cod_SolFue int references SOLICITUD_FUENTE on delete cascade, Cod_Fue int references FUENTE,
+    Est_His int, Obs_His text, Fec_His timestamp);
+create table SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia serial primary key, Cod_Rdc int references RDC, Des_Sol_Eme text, Cod_Usu int, Fec_Sol_Eme timestamp,
+    Est_Sol_Eme int, Resultados text, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia int references SOLICITUD_EMERGENCIA, Cod_Fue int references FUENTE, Obs_Det text,
+    primary key (Cod_Sol_Emergencia, Cod_Fue));
+create table SOLICITUD_REVERSA (Cod_Sol_Reversa serial primary key, Cod_Rdc int references RDC, Motivo text, Cod_Usu int, Fec_Sol_Rev timestamp,
+    Est_Sol_Rev int, Comentario_JP text, Observaciones text, Resultados text, Usu_Aud int, Fec_Aud timestamp);
+create table DETALLE_SOLICITUD_REVERSA (Cod_Sol_Reversa int references SOLICITUD_REVERSA, Cod_Fue int references FUENTE, Fec_Nue timestamp, Fec_Ant timestamp);

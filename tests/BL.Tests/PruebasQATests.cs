@@ -100,7 +100,8 @@ namespace BL.Tests
             BLCertificadoPrueba.Nuevo(oBE);
             BLCertificadoPrueba.Auditoria(oBE.Cod_Certi, usu);
             Assert.Equal(oBE.Cod_Certi.ToString(), Datos.Columna(BLCertificadoPrueba.ObtenerTodos(rdc), "Cod_Certi"));
-            Assert.Equal(("Conforme", usu), (BLCertificadoPrueba.ObtenerUno(oBE.Cod_Certi).Rows[0]["Resultado"], BLCertificadoPrueba.ObtenerUno(oBE.Cod_Certi).Rows[0]["Usu_Aud"]));
+            var dr = BLCertificadoPrueba.ObtenerUno(oBE.Cod_Certi).Rows[0];
+            Assert.Equal(("Conforme", usu), (dr["Resultado"], dr["Usu_Aud"]));
             var dt = BLCertificadoPrueba.ReporteDiasAtencionQA(DateTime.Today.AddDays(3), DateTime.Today.AddDays(3)).Tables[0];
             Assert.Equal(3, dt.Select("Cod_Certi = " + oBE.Cod_Certi).Single()["Dias"]);
         }

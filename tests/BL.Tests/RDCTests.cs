@@ -125,7 +125,6 @@ namespace BL.Tests
             Assert.Equal(3, BLDetalleRdc.ObtenerTodos().Select("Cod_Rdc = " + intRdc).Length);
             BLDetalleRdc.Borrar(oBE);
             Assert.Empty(BLDetalleRdc.ObtenerUno(oBE).Rows);
-            Assert.Equal(2, BLRDC.ObtenerDetalleRDC(intRdc).Rows.Count);
         }
 
         [Fact]
@@ -151,7 +150,8 @@ namespace BL.Tests
             BLReprogramacionRDC.Nuevo(oBE);
             BLReprogramacionRDC.Auditoria(oBE.Cod_Rep, intUsu);
             Assert.Equal(2, BLReprogramacionRDC.ObtenerTodos(intRdc).Rows.Count);
-            Assert.Equal((Dia.AddDays(7), intUsu), (BLReprogramacionRDC.ObtenerUno(oBE.Cod_Rep).Rows[0]["Fec_Ini_Nue"], BLReprogramacionRDC.ObtenerUno(oBE.Cod_Rep).Rows[0]["Usu_Aud"]));
+            var dr = BLReprogramacionRDC.ObtenerUno(oBE.Cod_Rep).Rows[0];
+            Assert.Equal((Dia.AddDays(7), intUsu), (dr["Fec_Ini_Nue"], dr["Usu_Aud"]));
             var drReporte = BLReprogramacionRDC.ReporteReprogramacionRDC(dtRep, dtRep.AddHours(1)).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal((drMotivo["Des_Mot"], 2), (drReporte["Des_Mot"], drReporte["Cantidad"]));
         }

@@ -66,7 +66,8 @@ namespace BL.Tests
             BLCapacity.Nuevo(new BECapacity { Cod_Sol = intSol, Cod_Usu = 0, Horas = 2, Fec_Ini = Datos.Dia, Fec_Fin = Datos.Dia });
             BLCapacity.Auditoria(oBE.Cod_Capacity, intRecurso);
             Assert.Equal(oBE.Cod_Capacity.ToString(), Datos.Columna(BLCapacity.ObtenerTodos(intRecurso), "Cod_Capacity"));
-            Assert.Equal((8m, intRecurso), (BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Horas"], BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0]["Usu_Aud"]));
+            var dr = BLCapacity.ObtenerUno(oBE.Cod_Capacity).Rows[0];
+            Assert.Equal((8m, intRecurso), (dr["Horas"], dr["Usu_Aud"]));
             Assert.Equal(2, BLCapacity.ObtenerCapacityXSolicitudID(intSol).Rows.Count);
         }
 
