@@ -89,3 +89,16 @@ create table DETALLE_SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia int references SOL
 create table SOLICITUD_REVERSA (Cod_Sol_Reversa serial primary key, Cod_Rdc int references RDC, Motivo text, Cod_Usu int, Fec_Sol_Rev timestamp,
     Est_Sol_Rev int, Comentario_JP text, Observaciones text, Resultados text, Usu_Aud int, Fec_Aud timestamp);
 create table DETALLE_SOLICITUD_REVERSA (Cod_Sol_Reversa int references SOLICITUD_REVERSA, Cod_Fue int references FUENTE, Fec_Nue timestamp, Fec_Ant timestamp);
+
+-- Maintenance. Eliminar sets Estado false; Obtener lists active rows only.
+create table TIPO_EQUIPO (IDTipoEquipo serial primary key, Nombre varchar(100) not null);
+create table MODELO (IDModelo serial primary key, IDTipoEquipo int references TIPO_EQUIPO, Nombre varchar(100) not null);
+create table EQUIPO (IDEquipo serial primary key, IDModelo int references MODELO, Serie varchar(100), Descripcion text, Estado boolean not null default true);
+create table TECNICO (IDTecnico serial primary key, Nombres varchar(150), Telefono varchar(30), Estado boolean not null default true);
+create table SOLICITUD_MANTENIMIENTO (IDSolicitud serial primary key, IDEquipo int references EQUIPO, IDTecnico int references TECNICO, Fecha timestamp,
+    Descripcion text, Estado boolean not null default true);
+
+insert into TIPO_EQUIPO (Nombre) values ('Computadora'), ('Impresora'), ('Servidor');
+insert into MODELO (IDTipoEquipo, Nombre) select t.IDTipoEquipo, m.Nombre from TIPO_EQUIPO t join (values ('Computadora', 'Escritorio estándar'),
+    ('Computadora', 'Portátil 14 pulgadas'), ('Impresora', 'Láser monocromática'), ('Impresora', 'Multifuncional color'), ('Servidor', 'Torre'),
+    ('Servidor', 'Rack 1U')) m(Tipo, Nombre) on m.Tipo = t.Nombre;
