@@ -73,6 +73,13 @@ public class FuentesTests
         Assert.Equal(f.Nom_Fue, Datos.Columna(BLHistorialFuente.ObtenerDetalle(sf, 0), "Nom_Fue"));
         BLHistorialFuente.Borrar(new BESolicitudFuente { Cod_SolFue = sf });
         Assert.Empty(BLHistorialFuente.ObtenerUno(sf).Rows);
+        foreach (var borrar in new Action<BESolicitudFuente>[] { BLSolicitudEmergencia.Borrar, BLSolicitudReversa.Borrar })
+        {
+            sf = SolicitudFuente(rdc, Dia, f);
+            Assert.Single(BLSolicitudReversa.ObtenerTodos(sf, 1).Rows);
+            borrar(new BESolicitudFuente { Cod_SolFue = sf });
+            Assert.Empty(BLSolicitudReversa.ObtenerTodos(sf, 0).Rows);
+        }
     }
 
     [Fact]
