@@ -3,7 +3,7 @@
 # drops and re-creates the database enterprise and loads db/schema.sql. Re-runnable; it resets the data.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v pg_lsclusters >/dev/null; then
+if ! compgen -G "/usr/lib/postgresql/*/bin/postgres" >/dev/null; then
     apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
 fi
 read -r version cluster _ <<<"$(pg_lsclusters -h | head -n 1)" || true
