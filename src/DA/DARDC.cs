@@ -125,7 +125,7 @@ namespace DA
         /// How many other RDCs of the same developer, not cancelled, overlap the dates.
         /// </summary>
         public static int ValidarRangosFechas(int intCod_RDC, DateTime dtFec_Ini, DateTime dtFec_Fin) =>
-            Entero("select count(*) from RDC o join RDC r on r.Cod_Rdc = $1 where o.Cod_Rdc <> $1 and o.Cod_Desa = r.Cod_Desa and o.Est_Rdc <> 7 and o.Fec_Ini <= $3 and o.Fec_Fin >= $2",
+            Entero("select count(*) from RDC o join RDC r on r.Cod_Rdc = $1 where o.Cod_Rdc <> $1 and r.Cod_Desa <> 0 and o.Cod_Desa = r.Cod_Desa and o.Est_Rdc <> 7 and o.Fec_Ini <= $3 and o.Fec_Fin >= $2",
                 intCod_RDC, dtFec_Ini, dtFec_Fin);
 
         public static void ActualizarAccionTomarRDC(int Cod_Rdc, string strAccionTomar) => Ejecutar("update RDC set Accion_Tomar = $2 where Cod_Rdc = $1", Cod_Rdc, strAccionTomar);

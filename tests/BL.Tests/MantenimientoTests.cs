@@ -7,13 +7,6 @@ namespace BL.Tests;
 
 public class MantenimientoTests
 {
-    static beEquipo Equipo()
-    {
-        var oBE = new beEquipo { IDModelo = (int)blModelo.Obtener(new beModelo()).Rows[0]["IDModelo"], Serie = Datos.Unico("S") };
-        blEquipo.Registrar(oBE);
-        return oBE;
-    }
-
     [Fact]
     public void TiposYModelos()
     {
@@ -26,36 +19,28 @@ public class MantenimientoTests
     }
 
     [Fact]
-    public void Equipos()
-    {
-        var oBE = Equipo();
-        var dr = blEquipo.Obtener(new beEquipo { Serie = oBE.Serie.ToLower() }).Rows.Cast<DataRow>().Single();
-        Assert.Equal((oBE.IDEquipo, "Escritorio estándar", "Computadora"), (dr["IDEquipo"], dr["Modelo"], dr["TipoEquipo"]));
-        blEquipo.Eliminar(oBE);
-        Assert.Empty(blEquipo.Obtener(new beEquipo { IDEquipo = oBE.IDEquipo }).Rows);
-    }
-
-    [Fact]
-    public void Tecnicos()
-    {
-        var oBE = new beTecnico { Nombres = Datos.Unico("Técnico "), Telefono = "999" };
-        blTecnico.Registrar(oBE);
-        Assert.Equal(oBE.IDTecnico.ToString(), Datos.Columna(blTecnico.Obtener(new beTecnico { Nombres = oBE.Nombres }), "IDTecnico"));
-        blTecnico.Eliminar(oBE);
-        Assert.Empty(blTecnico.Obtener(new beTecnico { Nombres = oBE.Nombres }).Rows);
-    }
-
-    [Fact]
     public void SolicitudesDeMantenimiento()
     {
-        var oTecnico = new beTecnico { Nombres = Datos.Unico("Técnico ") };
+        var oTecnico = new beTecnico { Nombres = Datos.Unico("Técnico "), Telefono = "999" };
         blTecnico.Registrar(oTecnico);
-        var oFiltro = new beSolicitud_Mantenimiento { IDEquipo = Equipo().IDEquipo };
-        var oBE = new beSolicitud_Mantenimiento { IDEquipo = oFiltro.IDEquipo, IDTecnico = oTecnico.IDTecnico, Fecha = Datos.Dia, Descripcion = "Limpieza" };
+        Assert.Equal(oTecnico.IDTecnico.ToString(), Datos.Columna(blTecnico.Obtener(new beTecnico { Nombres = oTecnico.Nombres }), "IDTecnico"));
+        var oEquipo = new beEquipo { IDModelo = (int)blModelo.Obtener(new beModelo()).Rows[0]["IDModelo"], Serie = Datos.Unico("S") };
+        blEquipo.Registrar(oEquipo);
+        var dr = blEquipo.Obtener(new beEquipo { Serie = oEquipo.Serie.ToLower() }).Rows.Cast<DataRow>().Single();
+        Assert.Equal((oEquipo.IDEquipo, "Escritorio estándar", "Computadora"), (dr["IDEquipo"], dr["Modelo"], dr["TipoEquipo"]));
+        var oFiltro = new beSolicitud_Mantenimiento { IDEquipo = oEquipo.IDEquipo };
+        foreach (int i in new[] { -1, 1 }) blSolicitud_Mantenimiento.Registrar(new beSolicitud_Mantenimiento { IDEquipo = oEquipo.IDEquipo, IDTecnico = oTecnico.IDTecnico, Fecha = Datos.Dia.AddDays(i) });
+        var oBE = new beSolicitud_Mantenimiento { IDEquipo = oEquipo.IDEquipo, IDTecnico = oTecnico.IDTecnico, Fecha = Datos.Dia.AddHours(15), Descripcion = "Limpieza" };
         blSolicitud_Mantenimiento.Registrar(oBE);
-        var dr = blSolicitud_Mantenimiento.Obtener(oFiltro).Rows.Cast<DataRow>().Single();
+        Assert.Equal(3, blSolicitud_Mantenimiento.Obtener(oFiltro).Rows.Count);
+        oFiltro.Fecha = Datos.Dia;
+        dr = blSolicitud_Mantenimiento.Obtener(oFiltro).Rows.Cast<DataRow>().Single();
         Assert.Equal((oBE.IDSolicitud, oTecnico.Nombres), (dr["IDSolicitud"], dr["Tecnico"]));
         blSolicitud_Mantenimiento.Eliminar(oBE);
         Assert.Empty(blSolicitud_Mantenimiento.Obtener(oFiltro).Rows);
+        blEquipo.Eliminar(oEquipo);
+        Assert.Empty(blEquipo.Obtener(new beEquipo { IDEquipo = oEquipo.IDEquipo }).Rows);
+        blTecnico.Eliminar(oTecnico);
+        Assert.Empty(blTecnico.Obtener(new beTecnico { Nombres = oTecnico.Nombres }).Rows);
     }
 }

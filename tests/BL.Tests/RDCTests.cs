@@ -93,6 +93,8 @@ public class RDCTests
         Assert.Equal(1, BLRDC.ValidarRangosFechas(oBE.Cod_Rdc, Dia, Dia.AddDays(5)));
         BLRDC.ActualizarEstadoRDC(oOtra.Cod_Rdc, 7);
         Assert.Equal(0, BLRDC.ValidarRangosFechas(oBE.Cod_Rdc, Dia, Dia.AddDays(5)));
+        Datos.Rdc(oUsuario.UsuarioId);
+        Assert.Equal(0, BLRDC.ValidarRangosFechas(Datos.Rdc(oUsuario.UsuarioId).Cod_Rdc, Dia, Dia.AddDays(5)));
     }
 
     [Fact]
