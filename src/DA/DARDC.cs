@@ -122,7 +122,7 @@ namespace DA
         public static int ValidarAccionesRDC(int intCod_RDC) => Entero("select count(*) from ACCION_RDC where Cod_Rdc = $1 and Est_Resultados is distinct from 1", intCod_RDC);
 
         /// <summary>
-        /// How many other RDCs of the same developer, not cancelled, overlap the dates.
+        /// How many other RDCs of the same developer, not cancelled, overlap the dates; none for an RDC with no developer.
         /// </summary>
         public static int ValidarRangosFechas(int intCod_RDC, DateTime dtFec_Ini, DateTime dtFec_Fin) =>
             Entero("select count(*) from RDC o join RDC r on r.Cod_Rdc = $1 where o.Cod_Rdc <> $1 and r.Cod_Desa <> 0 and o.Cod_Desa = r.Cod_Desa and o.Est_Rdc <> 7 and o.Fec_Ini <= $3 and o.Fec_Fin >= $2",

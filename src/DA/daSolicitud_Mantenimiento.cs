@@ -7,7 +7,7 @@ namespace DA
     public static class daSolicitud_Mantenimiento
     {
         /// <summary>
-        /// The active maintenance requests matching each non-zero or non-empty field, with the equipment's series and the technician's name.
+        /// The active maintenance requests matching each non-zero or non-empty field (a set Fecha keeps its whole day), with the equipment's series and the technician's name.
         /// </summary>
         public static DataTable Obtener(beSolicitud_Mantenimiento oBE) =>
             Tabla("select s.*, e.Serie, t.Nombres Tecnico from SOLICITUD_MANTENIMIENTO s join EQUIPO e on e.IDEquipo = s.IDEquipo join TECNICO t on t.IDTecnico = s.IDTecnico where s.Estado and ($1 = 0 or s.IDSolicitud = $1) and ($2 = 0 or s.IDEquipo = $2) and ($3 = 0 or s.IDTecnico = $3) and coalesce(s.Descripcion, '') ilike '%' || $4 || '%' and ($5::date is null or s.Fecha::date = $5::date) order by s.Fecha",
