@@ -84,11 +84,11 @@ create table HISTORIAL_FUENTE (Cod_His serial primary key, Cod_SolFue int refere
     Est_His int, Obs_His text, Fec_His timestamp);
 create table SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia serial primary key, Cod_Rdc int references RDC, Des_Sol_Eme text, Cod_Usu int, Fec_Sol_Eme timestamp,
     Est_Sol_Eme int, Resultados text, Usu_Aud int, Fec_Aud timestamp);
-create table DETALLE_SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia int references SOLICITUD_EMERGENCIA, Cod_Fue int references FUENTE, Obs_Det text,
+create table DETALLE_SOLICITUD_EMERGENCIA (Cod_Sol_Emergencia int references SOLICITUD_EMERGENCIA on delete cascade, Cod_Fue int references FUENTE, Obs_Det text,
     primary key (Cod_Sol_Emergencia, Cod_Fue));
 create table SOLICITUD_REVERSA (Cod_Sol_Reversa serial primary key, Cod_Rdc int references RDC, Motivo text, Cod_Usu int, Fec_Sol_Rev timestamp,
     Est_Sol_Rev int, Comentario_JP text, Observaciones text, Resultados text, Usu_Aud int, Fec_Aud timestamp);
-create table DETALLE_SOLICITUD_REVERSA (Cod_Sol_Reversa int references SOLICITUD_REVERSA, Cod_Fue int references FUENTE, Fec_Nue timestamp, Fec_Ant timestamp);
+create table DETALLE_SOLICITUD_REVERSA (Cod_Sol_Reversa int references SOLICITUD_REVERSA on delete cascade, Cod_Fue int references FUENTE, Fec_Nue timestamp, Fec_Ant timestamp);
 
 -- Maintenance. Eliminar sets Estado false; Obtener lists active rows only.
 create table TIPO_EQUIPO (IDTipoEquipo serial primary key, Nombre varchar(100) not null);

@@ -30,11 +30,11 @@ namespace BL
         }
 
         /// <summary>
-        /// Deletes a source-request record through the source-request data class.
+        /// Deletes the emergency request with its detail lines.
         /// </summary>
-        public static void Borrar(BESolicitudFuente oBE)
+        public static void Borrar(BESolicitudEmergencia oBE)
         {
-            try { DASolicitudFuente.Delete(oBE); }
+            try { DASolicitudEmergencia.Delete(oBE); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 

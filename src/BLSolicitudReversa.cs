@@ -32,12 +32,11 @@ namespace BL
         }
 
         /// <summary>
-        /// Deletes through the source-request data class, not the reversal one, so it removes a
-        /// BESolicitudFuente record.
+        /// Deletes the reversal request with its detail lines.
         /// </summary>
-        public static void Borrar(BESolicitudFuente oBE)
+        public static void Borrar(BESolicitudReversa oBE)
         {
-            try { DASolicitudFuente.Delete(oBE); }
+            try { DASolicitudReversa.Delete(oBE); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 
@@ -77,13 +76,12 @@ namespace BL
 
 
         /// <summary>
-        /// Reads from the source-request data class, not the reversal one, with the same arguments
-        /// as BLSolicitudFuente.ObtenerTodos.
+        /// Reversal requests by code and state; 0 for either lists all.
         /// </summary>
         public static DataTable ObtenerTodos(int intCodSolFuentes, int intEstado)
         {
             DataTable dtResult = null;
-            try { dtResult = DASolicitudFuente.ObtenerTodos(intCodSolFuentes, intEstado); }
+            try { dtResult = DASolicitudReversa.ObtenerXEstado(intCodSolFuentes, intEstado); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
             return dtResult;
         }

@@ -13,6 +13,11 @@ namespace DA
 
         public static void Auditoria(int Cod_Sol_Emergencia, int Usuario) => Auditar("SOLICITUD_EMERGENCIA", "Cod_Sol_Emergencia", Cod_Sol_Emergencia, Usuario);
 
+        /// <summary>
+        /// Deletes the emergency pass with its detail lines.
+        /// </summary>
+        public static void Delete(BESolicitudEmergencia oBE) => Ejecutar("delete from SOLICITUD_EMERGENCIA where Cod_Sol_Emergencia = $1", oBE.Cod_Sol_Emergencia);
+
         public static void Actualiza_Estado(int Cod_Sol_Emergencia, int Est_Sol_Eme) =>
             Ejecutar("update SOLICITUD_EMERGENCIA set Est_Sol_Eme = $2 where Cod_Sol_Emergencia = $1", Cod_Sol_Emergencia, Est_Sol_Eme);
 

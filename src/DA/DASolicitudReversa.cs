@@ -13,6 +13,11 @@ namespace DA
 
         public static void Auditoria(int Cod_Sol_Reversa, int Usuario) => Auditar("SOLICITUD_REVERSA", "Cod_Sol_Reversa", Cod_Sol_Reversa, Usuario);
 
+        /// <summary>
+        /// Deletes the reversal with its detail lines.
+        /// </summary>
+        public static void Delete(BESolicitudReversa oBE) => Ejecutar("delete from SOLICITUD_REVERSA where Cod_Sol_Reversa = $1", oBE.Cod_Sol_Reversa);
+
         public static void Insert_DetalleSolicitudReversa(int Cod_Sol_Reversa, int Cod_Fue, DateTime Fec_Nue, DateTime Fec_Ant) =>
             Ejecutar("insert into DETALLE_SOLICITUD_REVERSA (Cod_Sol_Reversa, Cod_Fue, Fec_Nue, Fec_Ant) values ($1, $2, $3, $4)", Cod_Sol_Reversa, Cod_Fue, Fec_Nue, Fec_Ant);
 

@@ -73,13 +73,6 @@ public class FuentesTests
         Assert.Equal(f.Nom_Fue, Datos.Columna(BLHistorialFuente.ObtenerDetalle(sf, 0), "Nom_Fue"));
         BLHistorialFuente.Borrar(new BESolicitudFuente { Cod_SolFue = sf });
         Assert.Empty(BLHistorialFuente.ObtenerUno(sf).Rows);
-        foreach (var borrar in new Action<BESolicitudFuente>[] { BLSolicitudEmergencia.Borrar, BLSolicitudReversa.Borrar })
-        {
-            sf = SolicitudFuente(rdc, Dia, f);
-            Assert.Single(BLSolicitudReversa.ObtenerTodos(sf, 1).Rows);
-            borrar(new BESolicitudFuente { Cod_SolFue = sf });
-            Assert.Empty(BLSolicitudReversa.ObtenerTodos(sf, 0).Rows);
-        }
     }
 
     [Fact]
@@ -121,6 +114,8 @@ public class FuentesTests
         Assert.Equal("x,y", Datos.Columna(BLDetalleSolicitudEmergencia.ObtenerTodos(oDetalle), "Obs_Det"));
         var dtReporte = BLSolicitudEmergencia.ReportePasesEmergencia(fecha, fecha).Tables[0];
         Assert.Equal(($"{eme}", oUsu.Nombres), (Datos.Columna(dtReporte, "Cod_Sol_Emergencia"), Datos.Columna(dtReporte, "Nombres")));
+        BLSolicitudEmergencia.Borrar(new BESolicitudEmergencia { Cod_Sol_Emergencia = eme });
+        Assert.Empty(BLSolicitudEmergencia.ObtenerTodos(eme, 0).Rows);
     }
 
     [Fact]
@@ -142,8 +137,11 @@ public class FuentesTests
         var dr = BLSolicitudReversa.ObtenerUno(rev).Rows[0];
         Assert.Equal((2, "Visto", "Ninguna", "Revertido", oUsu.UsuarioId), (dr["Est_Sol_Rev"], dr["Comentario_JP"], dr["Observaciones"], dr["Resultados"], dr["Usu_Aud"]));
         Assert.Single(BLSolicitudReversa.ObtenerUnoXEstado(rev, 2).Rows);
+        Assert.Equal("Visto", Datos.Columna(BLSolicitudReversa.ObtenerTodos(rev, 2), "Comentario_JP"));
         Assert.Equal($"{a.Nom_Fue},{b.Nom_Fue}", Datos.Columna(BLSolicitudReversa.ObtenerDetalle(0, rdc), "Nom_Fue"));
         var dtReporte = BLSolicitudReversa.ReportePasesReversados(fecha, fecha).Tables[0];
         Assert.Equal((oUsu.Nombres, "2"), (Datos.Columna(dtReporte, "Nombres"), Datos.Columna(dtReporte, "Est_Sol_Rev")));
+        BLSolicitudReversa.Borrar(new BESolicitudReversa { Cod_Sol_Reversa = rev });
+        Assert.Empty(BLSolicitudReversa.ObtenerUno(rev).Rows);
     }
 }
