@@ -16,12 +16,9 @@ namespace BL
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 
-        /// <summary>
-        /// The parameter is named Nro_Check but is passed on as the audit key for RDC content.
-        /// </summary>
-        public static void Auditoria(int Nro_Check, int Usuario)
+        public static void Auditoria(int Cod_Cont, int Usuario)
         {
-            try { DAContenidoRDC.Auditoria(Nro_Check, Usuario); }
+            try { DAContenidoRDC.Auditoria(Cod_Cont, Usuario); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 

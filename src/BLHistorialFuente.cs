@@ -18,16 +18,16 @@ namespace BL
 		/// </summary>
 		public static int Nuevo(BEHistorialFuente oBE)
 		{
-			int intCod_SolFue=0;
+			int intCod_His=0;
 			try
 			{
-				intCod_SolFue = DAHistorialFuente.Insert(oBE);
+				intCod_His = DAHistorialFuente.Insert(oBE);
 			}
 			catch (Exception ex)
 			{
 				BusinessLogicBase.Publish(ex);
 			}
-			return intCod_SolFue;
+			return intCod_His;
 		}
 
 

@@ -63,15 +63,15 @@ namespace BL
 
 
 		/// <summary>
-		/// The parameter named strCriterio is an int and is passed unchanged.
+		/// The criterion and the state are passed unchanged.
 		/// </summary>
-		public static DataTable ObtenerTodosconCapacity(int strCriterio,int Est_Sol)
+		public static DataTable ObtenerTodosconCapacity(int intCriterio,int Est_Sol)
 		{
 			DataTable dt=null;
 
 			try
 			{
-				dt= DASolicitud.ObtenerTodosConCapacity(strCriterio, Est_Sol);
+				dt= DASolicitud.ObtenerTodosConCapacity(intCriterio, Est_Sol);
 			}
 			catch (Exception ex)
 			{
@@ -84,13 +84,13 @@ namespace BL
 		/// <summary>
 		/// Same filter as the other list variants, without capacity or schedule data.
 		/// </summary>
-		public static DataTable ObtenerTodos(int strCriterio,int Est_Sol)
+		public static DataTable ObtenerTodos(int intCriterio,int Est_Sol)
 		{
 			DataTable dt=null;
 
 			try
 			{
-				dt= DASolicitud.ObtenerTodos(strCriterio, Est_Sol);
+				dt= DASolicitud.ObtenerTodos(intCriterio, Est_Sol);
 			}
 			catch (Exception ex)
 			{
@@ -103,13 +103,13 @@ namespace BL
 		/// <summary>
 		/// Variant joined with schedule data, with the same filter pair.
 		/// </summary>
-		public static DataTable ObtenerTodosConGantt(int strCriterio,int Est_Sol)
+		public static DataTable ObtenerTodosConGantt(int intCriterio,int Est_Sol)
 		{
 			DataTable dt=null;
 
 			try
 			{
-				dt= DASolicitud.ObtenerTodosConGantt(strCriterio, Est_Sol);
+				dt= DASolicitud.ObtenerTodosConGantt(intCriterio, Est_Sol);
 			}
 			catch (Exception ex)
 			{
@@ -191,13 +191,13 @@ namespace BL
 		/// <summary>
 		/// Data for presenting the request, filtered by one int criterion.
 		/// </summary>
-		public static DataTable ObtenerPresentarSolicitud(int strCriterio)
+		public static DataTable ObtenerPresentarSolicitud(int intCriterio)
 		{
 			DataTable dt=null;
 
 			try
 			{
-				dt= DASolicitud.ObtenerPresentarSolicitud(strCriterio);
+				dt= DASolicitud.ObtenerPresentarSolicitud(intCriterio);
 			}
 			catch (Exception ex)
 			{

@@ -78,10 +78,10 @@ namespace BL
         /// <summary>
         /// Reversal requests by code and state; 0 for either lists all.
         /// </summary>
-        public static DataTable ObtenerTodos(int intCodSolFuentes, int intEstado)
+        public static DataTable ObtenerTodos(int intCod_Sol_Reversa, int intEstado)
         {
             DataTable dtResult = null;
-            try { dtResult = DASolicitudReversa.ObtenerXEstado(intCodSolFuentes, intEstado); }
+            try { dtResult = DASolicitudReversa.ObtenerXEstado(intCod_Sol_Reversa, intEstado); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
             return dtResult;
         }

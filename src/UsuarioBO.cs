@@ -16,9 +16,9 @@ namespace BL
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 
-        public static void EliminarUsuario(int uidUsuarioId)
+        public static void EliminarUsuario(int intUsuarioId)
         {
-            try { UsuarioDA.EliminarUsuario(uidUsuarioId); }
+            try { UsuarioDA.EliminarUsuario(intUsuarioId); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
         }
 
@@ -91,12 +91,12 @@ namespace BL
         /// <summary>
         /// Returns null when no row exists or when any field conversion throws.
         /// </summary>
-        public static Usuario ObtenerDetalleUsuario(int uidUsuarioId)
+        public static Usuario ObtenerDetalleUsuario(int intUsuarioId)
         {
             Usuario objUsuario = null;
             try
             {
-                DataTable dt = UsuarioDA.ObtenerDetalleUsuario(uidUsuarioId);
+                DataTable dt = UsuarioDA.ObtenerDetalleUsuario(intUsuarioId);
                 // Only the first row is mapped.
                 if (dt.Rows.Count > 0)
                 {
@@ -125,10 +125,10 @@ namespace BL
         }
 
 
-        public static DataTable ObtenerUsuariosQA(int uidUsuarioId)
+        public static DataTable ObtenerUsuariosQA(int intUsuarioId)
         {
             DataTable dtResult = null;
-            try { dtResult = UsuarioDA.ObtenerUsuariosQA(uidUsuarioId); }
+            try { dtResult = UsuarioDA.ObtenerUsuariosQA(intUsuarioId); }
             catch (Exception ex) { BusinessLogicBase.Publish(ex); }
             return dtResult;
         }
